@@ -4,7 +4,7 @@ using System.Collections.ObjectModel;
 
 namespace DRAROTEC.BancaDati.Modello;
 
-public class Modello
+public partial class Modello
 {
 	protected unsafe global::BancaDati.CModello* modello;
 

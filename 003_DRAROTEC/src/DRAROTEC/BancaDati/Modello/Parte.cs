@@ -4,7 +4,7 @@ using System.Runtime.InteropServices;
 
 namespace DRAROTEC.BancaDati.Modello;
 
-public class GruppoTipoParte
+public partial class GruppoTipoParte
 {
 	protected unsafe global::BancaDati.TGruppoTipoParte* gruppoTipoParte;
 
