@@ -1077,7 +1077,7 @@ namespace BriveRex {
             return base.Channel.GetDatiAnagraficaUtenteIRepair(request);
         }
         
-        public BriveRex.RisuBaseOfDatiAnagraficaCredenzialiUtenteResult GetDatiAnagraficaUtenteIRepair(BriveRex.GetCredenzialiDatiUtenteDTO DatiUtente) {
+        public BriveRex.RisuBaseOfDatiAnagraficaCredenzialiUtenteResult GetDatiAnagraficaUtenteIRepair(BriveRex.GetCredenzialiUtenteDTO DatiUtente) {
             BriveRex.GetDatiAnagraficaUtenteIRepairRequest inValue = new BriveRex.GetDatiAnagraficaUtenteIRepairRequest();
             inValue.Body = new BriveRex.GetDatiAnagraficaUtenteIRepairRequestBody();
             inValue.Body.DatiUtente = DatiUtente;
@@ -1090,7 +1090,7 @@ namespace BriveRex {
             return base.Channel.GetDatiAnagraficaUtenteIRepairAsync(request);
         }
         
-        public System.Threading.Tasks.Task<GetDatiAnagraficaUtenteIRepairResponse> GetDatiAnagraficaUtenteIRepairAsync(BriveRex.GetCredenzialiDatiUtenteDTO DatiUtente) {
+        public System.Threading.Tasks.Task<GetDatiAnagraficaUtenteIRepairResponse> GetDatiAnagraficaUtenteIRepairAsync(BriveRex.GetCredenzialiUtenteDTO DatiUtente) {
             BriveRex.GetDatiAnagraficaUtenteIRepairRequest inValue = new BriveRex.GetDatiAnagraficaUtenteIRepairRequest();
             inValue.Body = new BriveRex.GetDatiAnagraficaUtenteIRepairRequestBody();
             inValue.Body.DatiUtente = DatiUtente;
@@ -1325,7 +1325,7 @@ namespace BriveRex {
             return base.Channel.GetDatiUtenteIArco(request);
         }
         
-        public BriveRex.RisuBaseOfDatiCredenzialiUtenteArcoResult GetDatiUtenteIArco(string fwkPassword, BriveRex.GetDatiCredenzialiUtenteDTO DatiUtente) {
+        public BriveRex.RisuBaseOfDatiCredenzialiUtenteArcoResult GetDatiUtenteIArco(string fwkPassword, BriveRex.GetCredenzialiUtenteDTO DatiUtente) {
             BriveRex.GetDatiUtenteIArcoRequest inValue = new BriveRex.GetDatiUtenteIArcoRequest();
             inValue.Body = new BriveRex.GetDatiUtenteIArcoRequestBody();
             inValue.Body.fwkPassword = fwkPassword;
@@ -1339,7 +1339,7 @@ namespace BriveRex {
             return base.Channel.GetDatiUtenteIArcoAsync(request);
         }
         
-        public System.Threading.Tasks.Task<GetDatiUtenteIArcoResponse> GetDatiUtenteIArcoAsync(string fwkPassword, BriveRex.GetDatiCredenzialiUtenteDTO DatiUtente) {
+        public System.Threading.Tasks.Task<GetDatiUtenteIArcoResponse> GetDatiUtenteIArcoAsync(string fwkPassword, BriveRex.GetCredenzialiUtenteDTO DatiUtente) {
             BriveRex.GetDatiUtenteIArcoRequest inValue = new BriveRex.GetDatiUtenteIArcoRequest();
             inValue.Body = new BriveRex.GetDatiUtenteIArcoRequestBody();
             inValue.Body.fwkPassword = fwkPassword;

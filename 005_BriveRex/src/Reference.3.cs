@@ -26,7 +26,7 @@ namespace BriveRex {
     /// </summary>
     [System.Runtime.Serialization.DataContractAttribute(Name="ResultCode", Namespace="http://tempuri.org/")]
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
-    public enum ResultCode : int {
+    public enum BaseResultCode : int {
         
         [System.Runtime.Serialization.EnumMemberAttribute()]
         WARN = 0,
