@@ -371,7 +371,7 @@ namespace BancaDatiWebApi
                 httpRequest.Path = string.Format("bancadati/versions/targa/{0}", targa);
                 HttpClient httpClient = new HttpClient();
 
-                var timeMarkUtc = DateTime.Now;
+                var timeMarkUtc = DateTime.UtcNow;
                 // The same timestampStr instance goes into both the X-Timestamp header and the
                 // signature. Formatting the time twice could produce different seconds, and the
                 // two would then disagree.
@@ -490,7 +490,7 @@ namespace BancaDatiWebApi
 
                 HttpClient httpClient = new HttpClient();
 
-                var timeMarkUtc = DateTime.Now;
+                var timeMarkUtc = DateTime.UtcNow;
                 // The timestamp string is signed together with sentinelId and apiKey. There is no
                 // plate argument here, unlike the plate search signature.
                 var timestampStr = timeMarkUtc.ToString("yyyy-MM-ddTHH:mm:ssZ");
@@ -698,7 +698,7 @@ namespace BancaDatiWebApi
 
                 var httpClient = new HttpClient();
 
-                var timeMarkUtc = DateTime.Now;
+                var timeMarkUtc = DateTime.UtcNow;
                 var timestampStr = timeMarkUtc.ToString("yyyy-MM-ddTHH:mm:ssZ");
 
                 httpClient.DefaultRequestHeaders.Add("X-SentinelId", sentinelId);
@@ -799,7 +799,7 @@ namespace BancaDatiWebApi
 
                 var httpClient = new HttpClient();
 
-                var timeMarkUtc = DateTime.Now;
+                var timeMarkUtc = DateTime.UtcNow;
                 var timestampStr = timeMarkUtc.ToString("yyyy-MM-ddTHH:mm:ssZ");
 
                 httpClient.DefaultRequestHeaders.Add("X-SentinelId", sentinelId);
