@@ -947,6 +947,24 @@ SELECT versioni.ver_cod, ver_codice, ver_descr, ver_data_vendita_da, ver_data_ve
         }
 
         /// <summary>
+        /// The archive vehicles with this plate (spaces trimmed as in SearchVeicolo), or null for a blank plate.
+        /// </summary>
+        private IQueryable<Veicolo> SearchTargaVeicolo(string targa)
+        {
+            string s = targa.Trim(' ');
+            return s.Length > 0 ? oltre3d.Veicoli.Where(v => v.Targa == s) : null;
+        }
+
+        /// <summary>
+        /// The archive vehicles with this VIN, or null for a blank or "n/d" VIN.
+        /// </summary>
+        private IQueryable<Veicolo> SearchTelaioVeicolo(string telaio)
+        {
+            string s = telaio.Trim(' ');
+            return s.Length > 0 && s != NON_DISPONIBILE ? oltre3d.Veicoli.Where(v => v.Telaio == s) : null;
+        }
+
+        /// <summary>
         /// Shows the info icon when archive vehicles match the plate and/or the VIN. Example: both
         /// matching gives " alla targa e al telaio" followed by " digitati". The popup opens by
         /// itself only after a plate edit.
