@@ -1,0 +1,2 @@
+CREATE TABLE version (version INTEGER);
+INSERT INTO version VALUES (100);
