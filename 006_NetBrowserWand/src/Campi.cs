@@ -520,7 +520,7 @@ namespace NetBrowserWand
 					if(nPos == 0)
 					{
 						MoveUp.Enabled = false;
-						MoveDown.Enabled = true;
+						MoveDown.Enabled = nPos < listCampi.Items.Count - 1 && listCampi.Items[nPos + 1].Checked;
 					}
 
 					else if(nPos == listCampi.Items.Count - 1 || (nPos < listCampi.Items.Count - 1 && listCampi.Items[nPos + 1].Checked == false))
@@ -650,7 +650,7 @@ namespace NetBrowserWand
 						}
 					}
 
-					if(i < listCampi.Items.Count)
+					if(i <= listCampi.Items.Count)
 					{
 						if(i < listCampi.Items.Count)
 						{
