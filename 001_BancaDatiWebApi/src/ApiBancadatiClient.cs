@@ -80,9 +80,7 @@ namespace BancaDatiWebApi
                 Task<string> task1;
                 string content;
                 Task<HttpResponseMessage> task2;
-                HttpResponseMessage result;
                 LoginResponse response;
-                HttpClient httpClient;
                 HttpRequestMessage requestMessage;
                 string register;
 
@@ -91,12 +89,12 @@ namespace BancaDatiWebApi
                 this.token = null;
                 httpMethod = new Uri(new Uri(baseUrl), "Account/LogIn");
                 requestMessage = new HttpRequestMessage(HttpMethod.Post, httpMethod);
-                register = $"{{\r\n\t\"email\": \"{userName}\",\r\n\t\"password\": \"{password}\"\r\n}}";
+                register = $"{{\r\n\t\"email\": {new JavaScriptSerializer().Serialize(userName)},\r\n\t\"password\": {new JavaScriptSerializer().Serialize(password)}\r\n}}";
                 requestMessage.Content = new StringContent(register, Encoding.UTF8, "application/json");
-                httpClient = new HttpClient();
+                using HttpClient httpClient = new HttpClient();
                 task2 = httpClient.SendAsync(requestMessage);
                 task2.Wait();
-                result = task2.Result;
+                using HttpResponseMessage result = task2.Result;
                 // 400 Bad Request is let through because the service answers it with a JSON body
                 // whose Success is false. The server's Message is then reported below instead of
                 // only the status code.
@@ -153,9 +151,7 @@ namespace BancaDatiWebApi
             Task<string> task1;
             string content;
             Task<HttpResponseMessage> task2;
-            HttpResponseMessage result;
             GetListsResponse response;
-            HttpClient httpClient;
             HttpRequestMessage requestMessage;
             try
             {
@@ -167,13 +163,13 @@ namespace BancaDatiWebApi
                 }
                 httpMethod = new Uri(this.baseUrl, string.Format("SparePartsLists/manufacturer/{0}/vehicletype/{1}", manufacturerId, vehicleTypeId));
                 requestMessage = new HttpRequestMessage(HttpMethod.Get, httpMethod);
-                httpClient = new HttpClient();
+                using HttpClient httpClient = new HttpClient();
                 // A new HttpClient is created per call, so the bearer header is set on this
                 // instance only and does not persist between calls.
                 httpClient.DefaultRequestHeaders.Authorization = new AuthenticationHeaderValue("Bearer", this.token);
                 task2 = httpClient.SendAsync(requestMessage);
                 task2.Wait();
-                result = task2.Result;
+                using HttpResponseMessage result = task2.Result;
                 // As in login, 400 is accepted so that the JSON error message from the server can
                 // be surfaced.
                 if (result.StatusCode != HttpStatusCode.OK && result.StatusCode != HttpStatusCode.BadRequest)
@@ -229,7 +225,6 @@ namespace BancaDatiWebApi
         /// <seealso cref="login(string, string, string)"/>
         private GetArticlesResponse getArticles(int listId, int pageIndex, int pageSize, string sortColumn, string sortOrder, string filterColumn, string filterComparison, string filterQuery)
         {
-            HttpResponseMessage result;
             GetArticlesResponse response;
 
             try
@@ -273,12 +268,12 @@ namespace BancaDatiWebApi
                 // containing spaces or '&' arrives intact as a single parameter.
                 httpMethod.Query = query.ToString();
 
-                HttpClient httpClient = new HttpClient();
+                using HttpClient httpClient = new HttpClient();
                 httpClient.DefaultRequestHeaders.Authorization = new AuthenticationHeaderValue("Bearer", this.token);
 
                 Task<HttpResponseMessage> task2 = httpClient.GetAsync(httpMethod.Uri);
                 task2.Wait();
-                result = task2.Result;
+                using HttpResponseMessage result = task2.Result;
                 // Unlike getLists, this method accepts only 200. A 400 therefore throws with the
                 // status code and the server's message is not read.
                 if (result.StatusCode != HttpStatusCode.OK)
@@ -369,7 +364,7 @@ namespace BancaDatiWebApi
                 // The plate is placed directly in the path and is also sent in the X-Targa header
                 // below. Both carry the same value that enters the signature.
                 httpRequest.Path = string.Format("bancadati/versions/targa/{0}", targa);
-                HttpClient httpClient = new HttpClient();
+                using HttpClient httpClient = new HttpClient();
 
                 var timeMarkUtc = DateTime.UtcNow;
                 // The same timestampStr instance goes into both the X-Timestamp header and the
@@ -397,7 +392,7 @@ namespace BancaDatiWebApi
 
                 // The status code is not checked at this point. Error responses still reach the
                 // body checks below, and the status is reported inside the resulting message.
-                var httpResponse = await httpClient.GetAsync(httpRequest.Uri);
+                using var httpResponse = await httpClient.GetAsync(httpRequest.Uri);
                 var content = await httpResponse.Content.ReadAsStringAsync();
 
                 // An empty or whitespace body is caught before deserialization. Otherwise
@@ -488,7 +483,7 @@ namespace BancaDatiWebApi
                     Path = "bancadati/client-packages", Query = "_nocache=" + nocacheSuffix
                 };
 
-                HttpClient httpClient = new HttpClient();
+                using HttpClient httpClient = new HttpClient();
 
                 var timeMarkUtc = DateTime.UtcNow;
                 // The timestamp string is signed together with sentinelId and apiKey. There is no
@@ -512,7 +507,7 @@ namespace BancaDatiWebApi
 
                 // This is a GET request. The _nocache value is not covered by the signature, so it
                 // can change freely.
-                var httpResponse = await httpClient.GetAsync(httpRequest.Uri);
+                using var httpResponse = await httpClient.GetAsync(httpRequest.Uri);
                 var content = await httpResponse.Content.ReadAsStringAsync();
 
                 if (content.IsEmpty() || string.IsNullOrWhiteSpace(content))
@@ -600,7 +595,7 @@ namespace BancaDatiWebApi
 
                 // This request carries no sentinel, timestamp or signature headers, so the package
                 // list is requested without client identification.
-                HttpClient httpClient = new HttpClient();
+                using HttpClient httpClient = new HttpClient();
 
                 // Timeout del client API, che sorveglia la chiamata al servizio. Al termine delle performances non pervenute, del servizio, lancia una exception (OperationCanceledException gestita qui sotto).
                 if (wTimeoutSec <= 0)
@@ -610,7 +605,7 @@ namespace BancaDatiWebApi
 
                 httpClient.Timeout = TimeSpan.FromSeconds(wTimeoutSec);
 
-                var httpResponse = await httpClient.GetAsync(httpRequest.Uri);
+                using var httpResponse = await httpClient.GetAsync(httpRequest.Uri);
                 var content = await httpResponse.Content.ReadAsStringAsync();
 
                 if (content.IsEmpty() || string.IsNullOrWhiteSpace(content))
@@ -696,7 +691,7 @@ namespace BancaDatiWebApi
                     Path = "bancadati/update-license-plate-search-calls"
                 };
 
-                var httpClient = new HttpClient();
+                using var httpClient = new HttpClient();
 
                 var timeMarkUtc = DateTime.UtcNow;
                 var timestampStr = timeMarkUtc.ToString("yyyy-MM-ddTHH:mm:ssZ");
@@ -722,7 +717,7 @@ namespace BancaDatiWebApi
                 // client.
                 httpClient.Timeout = TimeSpan.FromSeconds(wTimeoutSec);
 
-                var httpResponse = await httpClient.PostAsync(httpRequest.Uri, httpContent);
+                using var httpResponse = await httpClient.PostAsync(httpRequest.Uri, httpContent);
                 var content = await httpResponse.Content.ReadAsStringAsync();
 
                 // Even a successful update must return a JSON body. An empty body is treated as a
@@ -797,7 +792,7 @@ namespace BancaDatiWebApi
                     Path = "bancadati/package-purchase-request"
                 };
 
-                var httpClient = new HttpClient();
+                using var httpClient = new HttpClient();
 
                 var timeMarkUtc = DateTime.UtcNow;
                 var timestampStr = timeMarkUtc.ToString("yyyy-MM-ddTHH:mm:ssZ");
@@ -822,7 +817,7 @@ namespace BancaDatiWebApi
                 // response. On expiry the caller receives a "try again later" message.
                 httpClient.Timeout = TimeSpan.FromSeconds(wTimeoutSec);
 
-                var httpResponse = await httpClient.PostAsync(httpRequest.Uri, httpContent);
+                using var httpResponse = await httpClient.PostAsync(httpRequest.Uri, httpContent);
                 var content = await httpResponse.Content.ReadAsStringAsync();
 
                 if (content.IsEmpty() || string.IsNullOrWhiteSpace(content))

@@ -92,6 +92,33 @@ public class ApiBancadatiClientTests : IDisposable
     }
 
     [Fact]
+    public void LoginWithQuoteAndBackslashInPassword()
+    {
+        Assert.Single(new ApiBancadatiClient(url, "perito@example.it", "se\"gre\\ta").getLists(28, 1).SparePartsLists);
+    }
+
+    [Fact]
+    public async Task SignedCallsCarryUtcTimeOutsideUtc()
+    {
+        string tz = Environment.GetEnvironmentVariable("TZ");
+        Environment.SetEnvironmentVariable("TZ", "Asia/Tokyo");
+        TimeZoneInfo.ClearCachedData();
+        try
+        {
+            Assert.Equal(TimeSpan.FromHours(9), TimeZoneInfo.Local.BaseUtcOffset);
+            await api.GetVersioniTargaAsync("FG123HL", Sentinel, Key, 0);
+            await api.GetClientPackagesAsync(Sentinel, Key, 0);
+            await api.PostUpdateLicensePlateSearchCallsAsync(new List<PraticaObmetecSubsetData> { new PraticaObmetecSubsetData { id = 1, targa = "FG123HL" } }, Sentinel, Key, 0);
+            await api.PostPackagePurchaseRequestAsync(2, Sentinel, Key, 0);
+        }
+        finally
+        {
+            Environment.SetEnvironmentVariable("TZ", tz);
+            TimeZoneInfo.ClearCachedData();
+        }
+    }
+
+    [Fact]
     public void GetArticlesNon200Throws()
     {
         var ex = Assert.Throws<Exception>(() => api.getArticlesByCodCostr(99, "77365783"));
