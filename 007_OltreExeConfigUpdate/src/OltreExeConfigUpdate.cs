@@ -352,7 +352,7 @@ namespace OltreExeConfigUpdate
             IEnumerable<XElement> bindingElements;
             // This lookup reads the name attribute of every binding, so it assumes each binding
             // element has one.
-            bindingElements = basicHttpBindingElement.Descendants("binding").Where(x => x.Attribute("name").Value == "BasicHttpBinding_IUsSentinelService");
+            bindingElements = basicHttpBindingElement.Descendants("binding").Where(x => (string)x.Attribute("name") == "BasicHttpBinding_IUsSentinelService");
             if (bindingElements.Count() == 0)
             {
                 return false; ;
@@ -412,7 +412,7 @@ namespace OltreExeConfigUpdate
             XElement bindingElement;
             // The binding is created with only its name. Its settings come from the next step,
             // which finds it again by that name.
-            enumerator2 = basicHttpBindingElement.Descendants("binding").Where(x => x.Attribute("name").Value == "BasicHttpBinding_IVehiclesDbUpdateWebService");
+            enumerator2 = basicHttpBindingElement.Descendants("binding").Where(x => (string)x.Attribute("name") == "BasicHttpBinding_IVehiclesDbUpdateWebService");
             if (enumerator2.Count() == 0)
             {
                 bindingElement = new XElement("binding");
@@ -434,7 +434,7 @@ namespace OltreExeConfigUpdate
                 clientElement = enumerator.First();
 
             // Check endpoint or add
-            enumerator2 = clientElement.Descendants("endpoint").Where(x => x.Attribute("name").Value == "BasicHttpBinding_IVehiclesDbUpdateWebService");
+            enumerator2 = clientElement.Descendants("endpoint").Where(x => (string)x.Attribute("name") == "BasicHttpBinding_IVehiclesDbUpdateWebService");
             XElement endpointElement;
             if (enumerator2.Count() == 0)
             {
@@ -522,7 +522,7 @@ namespace OltreExeConfigUpdate
             XElement basicHttpBindingElement = enumerator.First();
 
             // Check binding or add
-            IEnumerable<XElement> enumerator2 = basicHttpBindingElement.Descendants("binding").Where(x => x.Attribute("name").Value == "BasicHttpBinding_IVehiclesDbUpdateWebService");
+            IEnumerable<XElement> enumerator2 = basicHttpBindingElement.Descendants("binding").Where(x => (string)x.Attribute("name") == "BasicHttpBinding_IVehiclesDbUpdateWebService");
             XElement bindingElement;
             if (enumerator2.Count() == 0)
             {
@@ -585,7 +585,7 @@ namespace OltreExeConfigUpdate
             // Check binding or add
             IEnumerable<XElement> enumerator2;
             XElement bindingElement;
-            enumerator2 = basicHttpBindingElement.Descendants("binding").Where(x => x.Attribute("name").Value == "fatelwV1SoapBinding");
+            enumerator2 = basicHttpBindingElement.Descendants("binding").Where(x => (string)x.Attribute("name") == "fatelwV1SoapBinding");
             if (enumerator2.Count() == 0)
             {
                 bindingElement = new XElement("binding");
@@ -603,14 +603,12 @@ namespace OltreExeConfigUpdate
                 updated = true;
             }
 
-            // A security element with a mode other than Transport does not count. In that case a
-            // second security element with mode Transport is added next to it.
-            enumerator2 = bindingElement.Descendants("security").Where(x => x.Attribute("mode").Value == "Transport");
+            // A security element with a mode other than Transport, or with no mode, is set to
+            // Transport; a binding without one gets a new one.
+            enumerator2 = bindingElement.Descendants("security").Where(x => (string)x.Attribute("mode") == "Transport");
             if (enumerator2.Count() == 0)
             {
-                XElement enumeratorElement = new XElement("security");
-                bindingElement.Add(enumeratorElement);
-                enumeratorElement.Add(new XAttribute("mode", "Transport"));
+                checkAttribute(checkElement(bindingElement, "security"), "mode", "Transport");
                 updated = true;
             }
 
@@ -628,7 +626,7 @@ namespace OltreExeConfigUpdate
                 clientElement = enumerator.First();
 
             // Check endpoint or add
-            enumerator2 = clientElement.Descendants("endpoint").Where(x => x.Attribute("name").Value == "fatelwV1");
+            enumerator2 = clientElement.Descendants("endpoint").Where(x => (string)x.Attribute("name") == "fatelwV1");
             XElement endpointElement;
             if (enumerator2.Count() == 0)
             {
@@ -704,7 +702,7 @@ namespace OltreExeConfigUpdate
                 return false;
             }
 
-            enumerator = enumerator.First().Descendants("endpoint").Where(x => x.Attribute("name").Value == "BasicHttpBinding_IVehiclesDbUpdateWebService");
+            enumerator = enumerator.First().Descendants("endpoint").Where(x => (string)x.Attribute("name") == "BasicHttpBinding_IVehiclesDbUpdateWebService");
             if (enumerator.Count() == 0)
             {
                 return false;
@@ -825,7 +823,22 @@ namespace OltreExeConfigUpdate
                 return true;
             }
 
-            doc.Root.Add(newBindingElement);
+            // An existing runtime keeps its other settings: the block's redirects replace the ones
+            // for the same assemblies, so the file never gets a second runtime section.
+            XNamespace nsAsm = "urn:schemas-microsoft-com:asm.v1";
+            XElement assemblyBinding = enumerator.FirstOrDefault()?.Element(nsAsm + "assemblyBinding");
+            if (assemblyBinding != null)
+            {
+                foreach (XElement dependentAssembly in newBindingElement.Element(nsAsm + "assemblyBinding").Elements())
+                {
+                    assemblyBinding.Elements(nsAsm + "dependentAssembly").Where(da => (string)da.Element(nsAsm + "assemblyIdentity")?.Attribute("name") == (string)dependentAssembly.Element(nsAsm + "assemblyIdentity").Attribute("name")).Remove();
+                    assemblyBinding.Add(dependentAssembly);
+                }
+            }
+            else if (enumerator.Count() > 0)
+                enumerator.First().Add(newBindingElement.Elements());
+            else
+                doc.Root.Add(newBindingElement);
             doc.Save(path);
 
             return true;
@@ -1468,9 +1481,8 @@ namespace OltreExeConfigUpdate
             // Do the updates
             for (int i = Version; i < CurrentVersion; i++)
             {
-                // The loop counter advances whatever a step returns. A step whose check fails
-                // leaves the stored version where it was, so the next run starts again from that
-                // step.
+                // A step whose check fails leaves the stored version where it was; the loop stops
+                // there, so the next run starts again from that step.
                 if (i == 0)
                     UpdateVersion0();
                 else if (i== 1)
@@ -1497,6 +1509,8 @@ namespace OltreExeConfigUpdate
                     UpdateVersion11();
                 else if (i == 12)
                     UpdateVersion12();
+                if (GetVersion() <= i)
+                    break;
             }
         }
 

@@ -66,6 +66,26 @@ public class ConfigUpdateTests
     }
 
     [Fact]
+    public void FailedStepStopsTheRunAtItsVersion()
+    {
+        string exe = WriteApp("<appSettings><add key=\"ConfigVersion\" value=\"6\" /></appSettings>"
+            + "<system.serviceModel><client><endpoint name=\"BasicHttpBinding_IVehiclesDbUpdateWebService\" /></client></system.serviceModel>");
+        Assert.Equal(0, Run(exe));
+        Assert.Equal("6", Version(XDocument.Load(exe + ".config")));
+    }
+
+    [Fact]
+    public void ExistingRuntimeGetsTheRedirectsAndKeepsItsSettings()
+    {
+        string exe = WriteApp("<appSettings><add key=\"ConfigVersion\" value=\"9\" /></appSettings>" + ServiceModel
+            + "<runtime><gcServer enabled=\"true\" /></runtime>");
+        Assert.Equal(0, Run(exe));
+        var runtime = XDocument.Load(exe + ".config").Root.Elements("runtime").Single();
+        Assert.NotNull(runtime.Element("gcServer"));
+        Assert.Contains(runtime.Descendants(), e => e.Name.LocalName == "assemblyIdentity" && (string)e.Attribute("name") == "System.Buffers");
+    }
+
+    [Fact]
     public void Version13IsLeftAsItWas()
     {
         string exe = WriteApp("<appSettings><add key=\"ConfigVersion\" value=\"13\" /></appSettings>");
