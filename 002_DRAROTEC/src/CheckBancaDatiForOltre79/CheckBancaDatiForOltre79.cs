@@ -132,13 +132,27 @@ namespace CheckBancaDatiForOltre79
                 Console.WriteLine("Errore di connessione al database: " + ex.Message);
                 throw;
             }
+            finally
+            {
+                connection.Dispose();
+            }
             return version;
         }
 
         private static int? FirstEncryptedBancaDatiVersion()
         {
             VehiclesDbUpdateWebServiceClient webservice = new VehiclesDbUpdateWebServiceClient(new BasicHttpBinding(), new EndpointAddress("http://update-server.example:8000/DRAROTEC.BancaDati.Update.VehiclesDbUpdateWebService"));
-            return webservice.FirstEncryptedVersion();
+            try
+            {
+                return webservice.FirstEncryptedVersion();
+            }
+            finally
+            {
+                if (webservice.State == CommunicationState.Opened)
+                    webservice.Close();
+                else
+                    webservice.Abort();
+            }
         }
 
         [ComVisible(true)]   // Visibile per COM
