@@ -371,12 +371,12 @@ namespace FilestreamActivator
 				// becomes O\'X. A null name queries the empty string.
 				var escapedInstanceName = (instanceName ?? string.Empty).Replace("\\", "\\\\").Replace("'", "\\'");
 				var fsSetting = new WqlObjectQuery($"SELECT * FROM FileStreamSettings " + $"WHERE InstanceName='{escapedInstanceName}'");
-				var searcher = new ManagementObjectSearcher(scope, (ObjectQuery)fsSetting);
-				var objs = searcher.Get();
+				using var searcher = new ManagementObjectSearcher(scope, (ObjectQuery)fsSetting);
+				using var objs = searcher.Get();
 				// The facility is bits 16 to 30 of the HRESULT. For example, (0x800706BE &
 				// 0x7fff0000) >> 16 = 0x0007, which is FACILITY_WIN32, so the filter lets that
-				// error in. COM errors from any other facility pass the filter by and propagate
-				// out of the method.
+				// error in and the next namespace is tried. Every other COM error, of this facility
+				// or another, propagates out of the method.
 				const int FACILITY_MASK = 0x7fff0000;
 				const int FACILITY_SHIFT = 16;
 				try
@@ -387,6 +387,7 @@ namespace FilestreamActivator
 				{
 					//  0x800706be - RPC_S_CALL_FAILED - (megageneric fault)
 					if (exc.ErrorCode == unchecked((int)RPC_S_CALL_FAILED)) { continue; }  // continue to next namespace                            
+					throw;
 				}
 
 				// The first namespace that exposes settings for the instance wins. Later

@@ -40,10 +40,11 @@ namespace System.Management
 
 	public class WqlObjectQuery : ObjectQuery { public WqlObjectQuery(string query) : base(query) { } }
 
-	public class ManagementObjectCollection : List<ManagementBaseObject> { }
+	public class ManagementObjectCollection : List<ManagementBaseObject>, IDisposable { public void Dispose() { } }
 
-	public class ManagementObjectSearcher
+	public class ManagementObjectSearcher : IDisposable
 	{
+		public void Dispose() { }
 		readonly ManagementScope _scope;
 		readonly ObjectQuery _query;
 
