@@ -327,6 +327,10 @@ namespace DRAROTEC.Windows
 				{
 					iRemovedItemIdx = -1;
 				}
+				catch (NotSupportedException)
+				{
+					iRemovedItemIdx = -1;
+				}
 
 				LISTBOX.UnselectAll();
 			}
@@ -471,7 +475,7 @@ namespace DRAROTEC.Windows
 
 		/// <summary>
 		/// Returns true on success. Messages from the caught I/O and security failures are appended
-		/// to sbResMsg. An access-denied error still returns true while recording its message.
+		/// to sbResMsg, and each of them returns false.
 		/// </summary>
 		public static bool SaveUserSettingsToXml(this DataGridControl XCEED_DG, string strOutputFileName, UserSettings KindOfUserSettings, StringBuilder sbResMsg)
 		{
@@ -490,7 +494,6 @@ namespace DRAROTEC.Windows
 			}
 			catch (UnauthorizedAccessException ex)
 			{
-				bRes = true;
 				sbResMsg.Append(ex.Message);
 			}
 			catch (SecurityException ex)
@@ -519,7 +522,7 @@ namespace DRAROTEC.Windows
 			try
 			{
 				SettingsRepository settingsRepos;
-				using (var fs = new FileStream(strInputFileName, FileMode.Open))
+				using (var fs = new FileStream(strInputFileName, FileMode.Open, FileAccess.Read))
 				{
 					var xmlSerializer = new XmlSerializer(typeof(SettingsRepository));
 					settingsRepos = xmlSerializer.Deserialize(fs) as SettingsRepository;
@@ -530,7 +533,6 @@ namespace DRAROTEC.Windows
 			}
 			catch (UnauthorizedAccessException ex)
 			{
-				bRes = true;
 				sbResMsg.Append(ex.Message);
 			}
 			catch (SecurityException ex)

@@ -136,7 +136,7 @@ namespace DRAROTEC.Windows
 							if (DataToInsert is List<Object>)
 								dataList = DataToInsert as List<Object>;
 							else
-								dataList = (DataToInsert as IEnumerable<Object>).Cast<Object>().ToList();
+								dataList = (DataToInsert as IEnumerable).Cast<Object>().ToList();
 							foreach (var item in dataList)
 							{
 								(collection as IList).Insert(insertionIndex, item); //indexDropTarget pieno
@@ -186,7 +186,7 @@ namespace DRAROTEC.Windows
 							if (DataToRemove is List<Object>)
 								dataList = DataToRemove as List<Object>;
 							else
-								dataList = (DataToRemove as IEnumerable<Object>).Cast<Object>().ToList();
+								dataList = (DataToRemove as IEnumerable).Cast<Object>().ToList();
 							int i = (-1);
 							while (++i < dataList.Count)
 							{

@@ -63,15 +63,15 @@ namespace DRAROTEC.Windows.Controls
 
                 if (isByte.Contains(targetType.UnderlyingSystemType))
                 {
-                    // Every integral target parses as int, so values beyond Int32 range, such as
-                    // over 2147483647 for Int64, give null, and byte or SByte get a boxed int.
-                    try { returnValue = int.Parse(mathemetical); }
+                    // Each integral target parses as its own type, so it gets its full range and
+                    // the boxed type the source property expects.
+                    try { returnValue = System.Convert.ChangeType(mathemetical, Nullable.GetUnderlyingType(targetType) ?? targetType); }
                     catch { returnValue = null; }
                 }
                 else
                 {
-                    // Decimal and float targets also receive a boxed double.
-                    try { returnValue = double.Parse(mathemetical); }
+                    // Decimal, double and float targets each receive their own boxed type.
+                    try { returnValue = System.Convert.ChangeType(mathemetical, Nullable.GetUnderlyingType(targetType) ?? targetType); }
                     catch { returnValue = null; }
                 }
             }
@@ -132,12 +132,14 @@ namespace DRAROTEC.Windows.Controls
 
                 if (isByte.Contains(targetType.UnderlyingSystemType))
                 {
-                    try { returnValue = int.Parse(mathemetical); }
+                    // The masked text always carries decimals, such as "1234.00", so it is read as
+                    // decimal; a whole value converts to the integral target type, a fraction gives null.
+                    try { decimal d = decimal.Parse(mathemetical); returnValue = d % 1 == 0 ? System.Convert.ChangeType(d, Nullable.GetUnderlyingType(targetType) ?? targetType) : null; }
                     catch { returnValue = null; }
                 }
                 else
                 {
-                    try { returnValue = double.Parse(mathemetical); }
+                    try { returnValue = System.Convert.ChangeType(mathemetical, Nullable.GetUnderlyingType(targetType) ?? targetType); }
                     catch { returnValue = null; }
                 }
             }

@@ -115,9 +115,9 @@ namespace DRAROTEC.Windows.Controls.ExtendedControls
 
                 if (AdmittedExtraChars.Length > 0)
                 {
-                    // Extra characters go inside the character class after a backslash. For
-                    // example, "-_" gives ^([\p{L}\p{N}\-_]*)$.
-                    strExtraChars = @"\" + this.AdmittedExtraChars;
+                    // Extra characters go inside the character class, each of '\', ']', '[', '^'
+                    // and '-' after a backslash. For example, ".-_" gives ^([\p{L}\p{N}.\-_]*)$.
+                    strExtraChars = Regex.Replace(this.AdmittedExtraChars, @"[\\\]\[^-]", @"\$0");
                 }
 
                 Regex regex = new Regex(strFormat + strExtraChars + strFormat1, RegexOptions.IgnoreCase | RegexOptions.Singleline);

@@ -104,10 +104,10 @@ namespace DRAROTEC.Windows.Controls.ExtendedControls
             // from the property here.
             if (!IsInitialized) m_bValidateByRegEx = RegExToValidate.Length > 0;
 
-            if (IsInitialized && m_bDontElabTextChanged)
+            if (m_bDontElabTextChanged)
             {
                 m_bDontElabTextChanged = false;
-                return;
+                if (IsInitialized) return;
             }
 
             if (!AcceptsEmptyValue && Text.Length == 0)
@@ -264,9 +264,9 @@ namespace DRAROTEC.Windows.Controls.ExtendedControls
             if (Text != "")
             {
                 string strVal = Text;
-                // Empty text gives 0. Anything else is parsed with the current culture and throws
-                // when it is not a number.
-                dVal = Convert.ToDouble(Text);
+                // Empty text gives 0. Anything else is read with ',' as the decimal separator, as
+                // the control writes it, and throws when it is not a number.
+                dVal = Convert.ToDouble(strVal.Replace(',', '.'), System.Globalization.CultureInfo.InvariantCulture);
             }
             return dVal;
         }

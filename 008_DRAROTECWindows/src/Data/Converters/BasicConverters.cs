@@ -140,7 +140,7 @@ namespace DRAROTEC.Windows.Data.Converters
             bool boolValue = (bool)value;
 
             // The bool cast throws if the target pushes back anything but a bool.
-            retValues[0] = boolValue;
+            for (int ii = 0; ii < retValues.Length; ii++) retValues[ii] = boolValue;
 
             // In this mode a false clears the second source to null, while true is written
             // through.
@@ -296,8 +296,8 @@ namespace DRAROTEC.Windows.Data.Converters
             string parameterString = parameter.ToString()??"";
             if (parameterString.Length > 0)
             {
-                // Parameter is split on '_' for the options, yet the equality test below compares
-                // against the whole parameter text, options included.
+                // Parameter is split on '_'; the first part is also the value the equality test
+                // below compares against.
                 List<string> culist = parameterString.Split('_').Select(par => par.Trim()).ToList<string>();
                 for (int i = 0; i < culist.Count; i++)
                 {
@@ -323,7 +323,7 @@ namespace DRAROTEC.Windows.Data.Converters
             }
 
             // Match is by ToString text and is case sensitive; a null value never matches.
-            return ((value != null && value.ToString().Equals(parameter.ToString())) ? Visibility.Visible : retValue);
+            return ((value != null && value.ToString().Equals(parameterString.Split('_')[0].Trim())) ? Visibility.Visible : retValue);
         }
 
         //-----------------------------------------------------------------------------

@@ -8,7 +8,7 @@ namespace DRAROTEC.Windows.Data.Converters
 	/// Used in XAML as a markup extension that yields one shared converter instance of T for the
 	/// whole application.
 	/// </summary>
-	[MarkupExtensionReturnType(typeof(IValueConverter))]
+	[MarkupExtensionReturnType(typeof(IMultiValueConverter))]
 	public abstract class MultiConverterMarkupExtension<T>: MarkupExtension, IMultiValueConverter where T : class, new()
 	{
 		private static T m_converter;
