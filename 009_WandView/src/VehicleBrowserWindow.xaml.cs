@@ -1031,7 +1031,7 @@ SELECT versioni.ver_cod, ver_codice, ver_descr, ver_data_vendita_da, ver_data_ve
 
         /// <summary>
         /// Rebuilds the body list for the chosen vehicle type with new check items. The previous
-        /// body selection is cleared only when the new list is empty.
+        /// body selection is cleared, because the new items start unchecked.
         /// </summary>
         private void SetupTipiCarrozzeria()
         {
@@ -1053,7 +1053,7 @@ SELECT versioni.ver_cod, ver_codice, ver_descr, ver_data_vendita_da, ver_data_ve
                 genereVeicoloCheck.PropertyChanged += genereVeicoloCheckedPropertyChanged;
                 generiVeicoliCheckList.Add(genereVeicoloCheck);
             }
-            if (generiVeicoliCheckList.Count == 0) this.genereVeicoloChecked = null;
+            this.genereVeicoloChecked = null;
             this.generiVeicoli = generiVeicoliCheckList;
             tipiCarrozzeriaViewSource.Source = this.generiVeicoli;
         }
@@ -1691,6 +1691,11 @@ SELECT versioni.ver_cod, ver_codice, ver_descr, ver_data_vendita_da, ver_data_ve
                         this.m_SearchParams.m_bExitAutoAdjustmentSearch = true;
                         this.m_SearchParams.m_bDoBestSearch = false;
                     }
+                }
+                else
+                {
+                    this.m_SearchParams.m_bExitAutoAdjustmentSearch = true;
+                    this.m_SearchParams.m_bDoBestSearch = false;
                 }
             }
             else if (this._modelli.Rows.Count > 1)
@@ -2482,10 +2487,11 @@ SELECT versioni.ver_cod, ver_codice, ver_descr, ver_data_vendita_da, ver_data_ve
                 this.immediateVehicleSearchCheckBox.IsChecked = false;
 
                 BancaDatiWebApi.ApiBancadatiClient apiBd = new BancaDatiWebApi.ApiBancadatiClient(_apiBancadatiEndpoint);
-                // Both are cleared first, so a failed lookup leaves no data from the previous
+                // All three are cleared first, so a failed lookup leaves no data from the previous
                 // plate for getSelectedData.
                 this.versioniTargaResponse = null;
                 this.resultVersioneTarga = null;
+                this.filtroListaVersioni = new List<int>();
 
                 BancaDatiWebApi.VersioneTarga versione = null;
 

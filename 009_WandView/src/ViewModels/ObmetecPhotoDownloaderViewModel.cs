@@ -74,11 +74,11 @@ namespace WandView.ViewModels
         /// SetField presumably notifies already; the extra notification keeps bound progress bars
         /// updating even if SetField skips equal values.
         /// </summary>
-        public int TotaleValore { get => _totaleValore; private set { SetField(ref _totaleValore, value); NotifyPropertyChanged(nameof(TotaleValore)); } }
+        public int TotaleValore { get => _totaleValore; private set { SetField(ref _totaleValore, value); NotifyPropertyChanged(nameof(TotaleValore)); NotifyPropertyChanged(nameof(TotaleLabel)); } }
         public string TotaleLabel => $"{TotaleValore} / {TotaleMax}";
 
         public int PraticaMax { get => _praticaMax; private set => SetField(ref _praticaMax, value); }
-        public int PraticaValore { get => _praticaValore; private set { SetField(ref _praticaValore, value); NotifyPropertyChanged(nameof(PraticaValore)); } }
+        public int PraticaValore { get => _praticaValore; private set { SetField(ref _praticaValore, value); NotifyPropertyChanged(nameof(PraticaValore)); NotifyPropertyChanged(nameof(PraticaLabel)); } }
         public string PraticaCorrente { get => _praticaCorrente; private set => SetField(ref _praticaCorrente, value); }
         public string PraticaLabel => $"{PraticaValore} / {PraticaMax}";
 
@@ -139,7 +139,10 @@ namespace WandView.ViewModels
             try
             {
                 await SalvaFotoAsync(_pratiche, cartellaDestinazione, _cancellationTokenSource.Token);
-                AddLog("Download completato con successo.", LogLevel.Success);
+                if (LogEntries.Any(l => l.Livello == LogLevel.Error))
+                    AddLog("Download completato con errori.", LogLevel.Error);
+                else
+                    AddLog("Download completato con successo.", LogLevel.Success);
             }
             catch (OperationCanceledException)
             {
@@ -168,6 +171,7 @@ namespace WandView.ViewModels
 
             foreach (var pratica in pratiche)
             {
+                cancellationToken.ThrowIfCancellationRequested();
                 PraticaCorrente = $"{pratica.targa} / {pratica.id}";
                 PraticaMax = pratica.countFoto;
                 PraticaValore = 0;
@@ -182,15 +186,15 @@ namespace WandView.ViewModels
                 Directory.CreateDirectory(cartellaPratica);
 
                 // The email is passed both as company login and as user name; a failed or empty
-                // result skips the job but still counts it in the total.
+                // result is logged as an error and skips the job, but still counts it in the total.
                 var response = await _client.GetFotoByIdPraticaAsync(_password, _email, _email, pratica.id, false);
 
                 if (response?.Body?.GetFotoByIdPraticaResult is ElencoFotoResult result && result.Success)
                 {
                     foreach (var foto in result.ElencoFoto)
                     {
-                        // Cancellation is checked only between photos, so a job already being
-                        // fetched is waited for before the run stops.
+                        // Cancellation is checked before each job and between photos, so a job
+                        // already being fetched is waited for before the run stops.
                         cancellationToken.ThrowIfCancellationRequested();
 
                         // Non-photo attachments are skipped and do not advance PraticaValore, so
@@ -212,6 +216,10 @@ namespace WandView.ViewModels
 
                         PraticaValore++;
                     }
+                }
+                else
+                {
+                    AddLog($"✗ {pratica.targa}\\{pratica.id}: {response?.Body?.GetFotoByIdPraticaResult?.Message}", LogLevel.Error);
                 }
 
                 TotaleValore++;

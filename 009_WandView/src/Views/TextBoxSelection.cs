@@ -78,9 +78,8 @@ namespace WandView.Views
         // get and set the value
         public static bool GetSelected(DependencyObject obj)
         {
-            // Casts the nullable default null to bool, so reading an unset property throws rather
-            // than returning false.
-            return (bool)obj.GetValue(SelectedProperty);
+            // An unset property holds the default null, which reads as false.
+            return (bool?)obj.GetValue(SelectedProperty) ?? false;
         }
 
         public static void SetSelected(DependencyObject obj, bool value)
