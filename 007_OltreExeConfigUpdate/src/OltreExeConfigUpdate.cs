@@ -350,8 +350,8 @@ namespace OltreExeConfigUpdate
 
             // Search for the tag <binding
             IEnumerable<XElement> bindingElements;
-            // This lookup reads the name attribute of every binding, so it assumes each binding
-            // element has one.
+            // This lookup reads the name attribute of every binding; a binding without one does
+            // not match.
             bindingElements = basicHttpBindingElement.Descendants("binding").Where(x => (string)x.Attribute("name") == "BasicHttpBinding_IUsSentinelService");
             if (bindingElements.Count() == 0)
             {
